@@ -1,0 +1,6 @@
+namespace StrokeStyleT
+{
+	internal class CAct背景動画 : FDK.CActivity
+	{
+	}
+}

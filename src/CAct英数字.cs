@@ -1,0 +1,6 @@
+namespace StrokeStyleT
+{
+	internal class CAct英数字 : FDK.CActivity
+	{
+	}
+}

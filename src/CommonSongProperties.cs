@@ -1,0 +1,9 @@
+namespace StrokeStyleT
+{
+	public class CommonSongProperties
+	{
+		public class SongProperty
+		{
+		}
+	}
+}

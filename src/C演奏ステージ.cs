@@ -1,0 +1,6 @@
+namespace StrokeStyleT
+{
+	internal class C演奏ステージ : FDK.CActivity
+	{
+	}
+}

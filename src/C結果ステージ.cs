@@ -1,0 +1,6 @@
+namespace StrokeStyleT
+{
+	internal class C結果ステージ : FDK.CActivity
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace StrokeStyleT
+{
+	internal class C選曲ステージ : FDK.CActivity
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace StrokeStyleT
+{
+	public class SongList
+	{
+	}
+}
