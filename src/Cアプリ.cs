@@ -23,7 +23,7 @@ namespace StrokeStyleT
 			Global.tConfigファイルを読み込む( Global.strユーザフォルダ + "Config.xml" );
 			Global.t演奏レーンチップ対応表を再構築する();
 
-			this.Window = new Form() { Text = "Drums" };
+			this.Window = new Form() { StartPosition = FormStartPosition.Manual, Text = "Drums" };
 			this.Window.Activated += ( sender, e ) => Global.bウィンドウがアクティブである = true;
 			this.Window.Deactivate += ( sender, e ) => Global.bウィンドウがアクティブである = false;
 			this.Window.KeyDown += ( sender, e ) => {

@@ -39,8 +39,11 @@ namespace DrumGame.Tests
 			var app = Tテスト環境.tアプリを作る( "<Config><Windowed>false</Windowed></Config>" );
 			Assert.False( app.currentD3DSettings.PresentParameters.Windowed );
 			Assert.Equal( Format.X8R8G8B8, app.currentD3DSettings.PresentParameters.BackBufferFormat );
+			app.Window.Show();
+			Application.DoEvents();
 			Assert.Equal( FormBorderStyle.None, app.Window.FormBorderStyle );
 			Assert.Equal( Screen.PrimaryScreen.Bounds, app.Window.Bounds );
+			app.Window.Close();
 		}
 
 		[Fact]
