@@ -28,7 +28,7 @@ namespace StrokeStyleT
 			this.Window.Deactivate += ( sender, e ) => Global.bウィンドウがアクティブである = false;
 			this.Window.KeyDown += ( sender, e ) => {
 				if ( e.KeyCode == Keys.Enter && e.Alt )
-					Global.du();
+					Global.tウィンドウモードと全画面を切り替える();
 			};
 			Global.Input管理 = new CInput管理( this.Window );
 

@@ -330,7 +330,7 @@ namespace StrokeStyleT
 			Device.Clear( ClearFlags.Target, new Color4( 1.0f, 0.0f, 0.0f, 0.0f ), 0f, 0 );
 		}
 
-		public static void du()
+		public static void tウィンドウモードと全画面を切り替える()
 		{
 			// Flips between windowed and fullscreen. Windowed uses the adapter's current display
 			// format; fullscreen forces X8R8G8B8.

@@ -62,7 +62,7 @@ namespace DrumGame.Tests
 			Assert.Equal( FormBorderStyle.None, app.Window.FormBorderStyle );
 			Assert.Equal( Screen.PrimaryScreen.Bounds, app.Window.Bounds );
 
-			Global.du();
+			Global.tウィンドウモードと全画面を切り替える();
 			Assert.True( Global.Config.Windowed );
 			Assert.True( app.currentD3DSettings.PresentParameters.Windowed );
 			Assert.Equal( FormBorderStyle.Sizable, app.Window.FormBorderStyle );
