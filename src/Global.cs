@@ -86,13 +86,13 @@ namespace StrokeStyleT
 		internal static string strアセンブリバージョン { get { return Assembly.GetExecutingAssembly().GetName().Version.ToString(); } }
 		//-----------------
 		#endregion
-		#region [ *** ]
+		#region [ Folders; フォルダ ]
 		public static string strシステムフォルダ { get; set; }
 		public static string strユーザフォルダ { get; set; }
 		public static string str全ユーザ共通フォルダ { get; set; }
 		//-----------------
 		#endregion
-		#region [ *** ]
+		#region [ Player mode; プレイヤーモード ]
 		/// <summary>
 		/// true:プレイヤーモード / false:プレイヤーモードではない。
 		/// </summary>
@@ -191,7 +191,7 @@ namespace StrokeStyleT
 		}
 		//-----------------
 		#endregion
-		#region [ "Key==Assign.strどれかが押下された..." series ]
+		#region [ "KeyAssign.b押された..." series ]
 		//-----------------
 		internal static bool bシンバル類が押された
 		{
