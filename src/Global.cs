@@ -36,7 +36,6 @@ namespace StrokeStyleT
 			nDirectShowの再生遅延ms = 0;
 			
 			n曲開始時の無段階現在時刻ms = 0;
-			n曲開始時の無段階現在時刻ms = 0;
 			n前回のポーリングPCシステム時刻ms = 0;
 			n今回のポーリングPCシステム時刻ms = 0;
 			n前回のポーリングDS現在時刻ms = 0;
@@ -199,35 +198,35 @@ namespace StrokeStyleT
 			{
 				// True if any cymbal pad is pressed: China, both crashes, ride, ride cup or
 				// splash.
-				return (((Global.KeyAssign.b押された( Eチップ.China ) || Global.KeyAssign.b押された( Eチップ.LeftCrash )) || (Global.KeyAssign.b押された( Eチップ.Ride ) || Global.KeyAssign.b押された( Eチップ.Ride_Cup ))) || ((Global.KeyAssign.b押された( Eチップ.RightCrash ) || Global.KeyAssign.b押された( Eチップ.Splash ))));
+				return Global.KeyAssign.b押された( Eチップ.China ) || Global.KeyAssign.b押された( Eチップ.LeftCrash ) || Global.KeyAssign.b押された( Eチップ.Ride ) || Global.KeyAssign.b押された( Eチップ.Ride_Cup ) || Global.KeyAssign.b押された( Eチップ.RightCrash ) || Global.KeyAssign.b押された( Eチップ.Splash );
 			}
 		}
 		internal static bool bスネア類が押された
 		{
 			get
 			{
-				return ((Global.KeyAssign.b押された( Eチップ.Snare ) || Global.KeyAssign.b押された( Eチップ.Snare_ClosedRim )) || (Global.KeyAssign.b押された( Eチップ.Snare_Ghost ) || Global.KeyAssign.b押された( Eチップ.Snare_OpenRim )));
+				return Global.KeyAssign.b押された( Eチップ.Snare ) || Global.KeyAssign.b押された( Eチップ.Snare_ClosedRim ) || Global.KeyAssign.b押された( Eチップ.Snare_Ghost ) || Global.KeyAssign.b押された( Eチップ.Snare_OpenRim );
 			}
 		}
 		internal static bool bハイタム類が押された
 		{
 			get
 			{
-				return (Global.KeyAssign.b押された( Eチップ.Tom1 ) || Global.KeyAssign.b押された( Eチップ.Tom1_Rim ));
+				return Global.KeyAssign.b押された( Eチップ.Tom1 ) || Global.KeyAssign.b押された( Eチップ.Tom1_Rim );
 			}
 		}
 		internal static bool bロータム類が押された
 		{
 			get
 			{
-				return (Global.KeyAssign.b押された( Eチップ.Tom2 ) || Global.KeyAssign.b押された( Eチップ.Tom2_Rim ));
+				return Global.KeyAssign.b押された( Eチップ.Tom2 ) || Global.KeyAssign.b押された( Eチップ.Tom2_Rim );
 			}
 		}
 		internal static bool bフロアタム類が押された
 		{
 			get
 			{
-				return (Global.KeyAssign.b押された( Eチップ.Tom3 ) || Global.KeyAssign.b押された( Eチップ.Tom3_Rim ));
+				return Global.KeyAssign.b押された( Eチップ.Tom3 ) || Global.KeyAssign.b押された( Eチップ.Tom3_Rim );
 			}
 		}
 		internal static bool bハイハット類が押された
@@ -235,7 +234,7 @@ namespace StrokeStyleT
 			get
 			{
 				// Includes the hi-hat foot pedal along with the closed, half-open and open hi-hat.
-				return ((Global.KeyAssign.b押された( Eチップ.HiHat_Close ) || Global.KeyAssign.b押された( Eチップ.HiHat_Foot )) || (Global.KeyAssign.b押された( Eチップ.HiHat_HalfOpen ) || Global.KeyAssign.b押された( Eチップ.HiHat_Open )));
+				return Global.KeyAssign.b押された( Eチップ.HiHat_Close ) || Global.KeyAssign.b押された( Eチップ.HiHat_Foot ) || Global.KeyAssign.b押された( Eチップ.HiHat_HalfOpen ) || Global.KeyAssign.b押された( Eチップ.HiHat_Open );
 			}
 		}
 		//-----------------
@@ -412,7 +411,7 @@ namespace StrokeStyleT
 				{
 					// Uses plain concatenation rather than Path.Combine, so the root must end with
 					// a separator. Example: root "C:\a\" + "b.xml" gives "C:\a\b.xml".
-					path = str相対パス時のルート + @path;	// Path.Combine 使うの面倒なのでこっち^^; Path.Combine は \\ello など変？なパスの解釈を整形するものではない。
+					path = str相対パス時のルート + path;	// Path.Combine 使うの面倒なのでこっち^^; Path.Combine は \\ello など変？なパスの解釈を整形するものではない。
 				}
 			}
 			catch ( ArgumentException )
@@ -424,8 +423,7 @@ namespace StrokeStyleT
 			// パス文字列に不正はないか。
 			try
 			{
-				// A null or empty path returns "" here; null input already returns "" at
-				// IsPathRooted through ArgumentNullException.
+				// A null or empty path returns "" here.
 				if ( string.IsNullOrEmpty( path ) ) return "";	// null または空
 				path = Path.GetFullPath( path );
 			}
